@@ -38,6 +38,26 @@ namespace GeneXus.Programs {
          dsDefault = context.GetDataStore("Default");
       }
 
+      /// <summary>
+      /// Starts the standalone run with the five parameters of execute, in their order: output,
+      /// EmpresaId, FEFechaAlta as yyyy-MM-dd, FECabId and NomPdf.
+      /// </summary>
+      public static int Main( string[] args )
+      {
+         if ( args.Length < 5 )
+         {
+            Console.WriteLine( "usage: arcomprobantealkitodocfeimpresora output EmpresaId FEFechaAlta(yyyy-MM-dd) FECabId NomPdf");
+            return 1 ;
+         }
+         string aP0_Gx_out = args[0];
+         long aP1_EmpresaId = long.Parse( args[1]);
+         DateTime aP2_FEFechaAlta = DateTime.ParseExact( args[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+         long aP3_FECabId = long.Parse( args[3]);
+         string aP4_NomPdf = args[4];
+         new arcomprobantealkitodocfeimpresora().execute( ref aP0_Gx_out, ref aP1_EmpresaId, ref aP2_FEFechaAlta, ref aP3_FECabId, ref aP4_NomPdf);
+         return 0 ;
+      }
+
       public void release( )
       {
       }
@@ -1517,6 +1537,209 @@ namespace GeneXus.Programs {
       private string[] P007N8_A98REFSerie ;
       private bool[] P007N8_n98REFSerie ;
       private short[] P007N8_A95REFNroLinRef ;
+   }
+
+   /// <summary>
+   /// The cursors of arcomprobantealkitodocfeimpresora, by the index that executePrivate passes:
+   /// 0 to 6 are P007N2 to P007N8. Each fills its buffers in the order that initialize gives them.
+   /// </summary>
+   public class arcomprobantealkitodocfeimpresora__default : IDataStoreHelper
+   {
+      public string getStatement( int cursor )
+      {
+         return def[cursor] ;
+      }
+
+      /// <summary>
+      /// Every value is a parameter, in the order of the Object[] that execute gets. P007N4 binds
+      /// NULL when its first value, the null flag of the type, is true.
+      /// </summary>
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         if ( cursor == 2 )
+         {
+            if ( (bool)parms[0] )
+            {
+               stmt.setNull( 1);
+            }
+            else
+            {
+               stmt.SetParameter( 1, (short)parms[1]);
+            }
+            return  ;
+         }
+         for ( int i = 0 ; i < parms.Length ; i++ )
+         {
+            stmt.SetParameter( i+1, parms[i]);
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2);
+                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                  ((string[]) buf[3])[0] = rslt.getBLOBFile(3);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((DateTime[]) buf[1])[0] = rslt.getDate(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((short[]) buf[3])[0] = rslt.getShort(4);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((string[]) buf[5])[0] = rslt.getString(5);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
+                  ((string[]) buf[7])[0] = rslt.getString(6);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
+                  ((DateTime[]) buf[9])[0] = rslt.getDate(7);
+                  ((bool[]) buf[10])[0] = rslt.wasNull(7);
+                  ((short[]) buf[11])[0] = rslt.getShort(8);
+                  ((bool[]) buf[12])[0] = rslt.wasNull(8);
+                  ((string[]) buf[13])[0] = rslt.getString(9);
+                  ((bool[]) buf[14])[0] = rslt.wasNull(9);
+                  ((short[]) buf[15])[0] = rslt.getShort(10);
+                  ((bool[]) buf[16])[0] = rslt.wasNull(10);
+                  ((decimal[]) buf[17])[0] = rslt.getDecimal(11);
+                  ((bool[]) buf[18])[0] = rslt.wasNull(11);
+                  ((decimal[]) buf[19])[0] = rslt.getDecimal(12);
+                  ((bool[]) buf[20])[0] = rslt.wasNull(12);
+                  ((decimal[]) buf[21])[0] = rslt.getDecimal(13);
+                  ((bool[]) buf[22])[0] = rslt.wasNull(13);
+                  ((decimal[]) buf[23])[0] = rslt.getDecimal(14);
+                  ((bool[]) buf[24])[0] = rslt.wasNull(14);
+                  ((decimal[]) buf[25])[0] = rslt.getDecimal(15);
+                  ((bool[]) buf[26])[0] = rslt.wasNull(15);
+                  ((decimal[]) buf[27])[0] = rslt.getDecimal(16);
+                  ((bool[]) buf[28])[0] = rslt.wasNull(16);
+                  ((decimal[]) buf[29])[0] = rslt.getDecimal(17);
+                  ((bool[]) buf[30])[0] = rslt.wasNull(17);
+                  ((decimal[]) buf[31])[0] = rslt.getDecimal(18);
+                  ((bool[]) buf[32])[0] = rslt.wasNull(18);
+                  ((decimal[]) buf[33])[0] = rslt.getDecimal(19);
+                  ((bool[]) buf[34])[0] = rslt.wasNull(19);
+                  ((decimal[]) buf[35])[0] = rslt.getDecimal(20);
+                  ((bool[]) buf[36])[0] = rslt.wasNull(20);
+                  ((decimal[]) buf[37])[0] = rslt.getDecimal(21);
+                  ((bool[]) buf[38])[0] = rslt.wasNull(21);
+                  ((decimal[]) buf[39])[0] = rslt.getDecimal(22);
+                  ((bool[]) buf[40])[0] = rslt.wasNull(22);
+                  ((short[]) buf[41])[0] = rslt.getShort(23);
+                  ((bool[]) buf[42])[0] = rslt.wasNull(23);
+                  ((string[]) buf[43])[0] = rslt.getString(24);
+                  ((bool[]) buf[44])[0] = rslt.wasNull(24);
+                  ((string[]) buf[45])[0] = rslt.getString(25);
+                  ((bool[]) buf[46])[0] = rslt.wasNull(25);
+                  ((string[]) buf[47])[0] = rslt.getString(26);
+                  ((bool[]) buf[48])[0] = rslt.wasNull(26);
+                  ((string[]) buf[49])[0] = rslt.getString(27);
+                  ((bool[]) buf[50])[0] = rslt.wasNull(27);
+                  ((int[]) buf[51])[0] = rslt.getInt(28);
+                  ((bool[]) buf[52])[0] = rslt.wasNull(28);
+                  ((string[]) buf[53])[0] = rslt.getString(29);
+                  ((bool[]) buf[54])[0] = rslt.wasNull(29);
+                  ((string[]) buf[55])[0] = rslt.getString(30);
+                  ((bool[]) buf[56])[0] = rslt.wasNull(30);
+                  ((DateTime[]) buf[57])[0] = rslt.getDate(31);
+                  ((bool[]) buf[58])[0] = rslt.wasNull(31);
+                  ((string[]) buf[59])[0] = rslt.getString(32);
+                  ((bool[]) buf[60])[0] = rslt.wasNull(32);
+                  ((long[]) buf[61])[0] = rslt.getLong(33);
+                  ((bool[]) buf[62])[0] = rslt.wasNull(33);
+                  ((string[]) buf[63])[0] = rslt.getString(34);
+                  ((bool[]) buf[64])[0] = rslt.wasNull(34);
+                  ((string[]) buf[65])[0] = rslt.getString(35);
+                  ((bool[]) buf[66])[0] = rslt.wasNull(35);
+                  ((long[]) buf[67])[0] = rslt.getLong(36);
+                  ((bool[]) buf[68])[0] = rslt.wasNull(36);
+                  ((int[]) buf[69])[0] = rslt.getInt(37);
+                  ((bool[]) buf[70])[0] = rslt.wasNull(37);
+                  ((int[]) buf[71])[0] = rslt.getInt(38);
+                  ((bool[]) buf[72])[0] = rslt.wasNull(38);
+                  ((DateTime[]) buf[73])[0] = rslt.getDate(39);
+                  ((bool[]) buf[74])[0] = rslt.wasNull(39);
+                  ((decimal[]) buf[75])[0] = rslt.getDecimal(40);
+                  ((bool[]) buf[76])[0] = rslt.wasNull(40);
+                  ((string[]) buf[77])[0] = rslt.getString(41);
+                  ((bool[]) buf[78])[0] = rslt.wasNull(41);
+                  ((string[]) buf[79])[0] = rslt.getBLOBFile(42);
+                  ((bool[]) buf[80])[0] = rslt.wasNull(42);
+                  return;
+               case 2 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2);
+                  ((string[]) buf[2])[0] = rslt.getString(3);
+                  return;
+               case 3 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((DateTime[]) buf[1])[0] = rslt.getDate(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getString(4);
+                  return;
+               case 4 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((DateTime[]) buf[1])[0] = rslt.getDate(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((decimal[]) buf[3])[0] = rslt.getDecimal(4);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((decimal[]) buf[5])[0] = rslt.getDecimal(5);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
+                  ((decimal[]) buf[7])[0] = rslt.getDecimal(6);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
+                  ((string[]) buf[9])[0] = rslt.getString(7);
+                  ((bool[]) buf[10])[0] = rslt.wasNull(7);
+                  ((string[]) buf[11])[0] = rslt.getString(8);
+                  ((bool[]) buf[12])[0] = rslt.wasNull(8);
+                  ((string[]) buf[13])[0] = rslt.getString(9);
+                  ((bool[]) buf[14])[0] = rslt.wasNull(9);
+                  ((short[]) buf[15])[0] = rslt.getShort(10);
+                  return;
+               case 5 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((DateTime[]) buf[1])[0] = rslt.getDate(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((decimal[]) buf[3])[0] = rslt.getDecimal(4);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((decimal[]) buf[5])[0] = rslt.getDecimal(5);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
+                  ((decimal[]) buf[7])[0] = rslt.getDecimal(6);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
+                  ((string[]) buf[9])[0] = rslt.getString(7);
+                  ((bool[]) buf[10])[0] = rslt.wasNull(7);
+                  ((short[]) buf[11])[0] = rslt.getShort(8);
+                  ((short[]) buf[12])[0] = rslt.getShort(9);
+                  return;
+               case 6 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((DateTime[]) buf[1])[0] = rslt.getDate(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getString(4);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((int[]) buf[5])[0] = rslt.getInt(5);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
+                  ((string[]) buf[7])[0] = rslt.getString(6);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
+                  ((short[]) buf[9])[0] = rslt.getShort(7);
+                  return;
+         }
+      }
+
+      private static readonly string[] def = new string[] {
+         /* P007N2 */ "SELECT EmpresaId, EmpresaLogo_GXI, EmpresaLogo FROM Empresa WHERE EmpresaId = $1",
+         /* P007N3 */ "SELECT FECabId, FEFechaAlta, EmpresaId, FEIDDocTipoCFE, FEQRImageType, FEQRImageName, FEIDDocFchVenc, FEFacturaEsExterna, FEHash, FEIDDocFmaPago, FETOTMntPagar, FETOTMontoNF, FETOTMntTotRetenido, FETOTMntImpuestoPerc, FETOTMntTotal, FETOTMntExpoyAsim, FETOTMntIVaenSusp, FETOTMntIVATasaMin, FETOTMntNetoIvaTasaMin, FETOTMntIVATasaBasica, FETOTMntNetoIVATasaBasica, FETOTMntNoGrv, FERECTipoDocRecep, FERECDocRecep, FERECCodPaisRecep, FERECDirRecep, FERECRznSocRecep, FEIDDocNro, FEEMIDepartamento, FETOTTpoMoneda, FEIDDocFchEmis, FEIDDocSerie, FEEMIRUCEmisor, FEEMIDomFiscal, FEEMIRznSoc, FECAENA, FECAEHnro, FECAEDnro, FECAEFVD, FETOTMntTotCredFisc, FEAdenda, FEQRImage FROM FECab WHERE EmpresaId = $1 AND FEFechaAlta = $2 AND FECabId = $3",
+         /* P007N4 */ "SELECT TipoCFE, TipoCFEResolucion, TipoCFENombre FROM TipoCFE WHERE TipoCFE = $1",
+         /* P007N5 */ "SELECT EmpresaId, FEFechaAlta, FECabId, FEEMITelefono FROM FECab WHERE EmpresaId = $1 AND FEFechaAlta = $2 AND FECabId = $3",
+         /* P007N6 */ "SELECT EmpresaId, FEFechaAlta, FECabId, DETMontoItem, DETPrecioUnitario, DETCantidad, DETUniMed, DETNomItem, DETDscItem, DETNroLinDet FROM FEDet WHERE EmpresaId = $1 AND FEFechaAlta = $2 AND FECabId = $3 ORDER BY DETNroLinDet",
+         /* P007N7 */ "SELECT EmpresaId, FEFechaAlta, FECabId, DETValRetPerc, DETMntSujetoaRet, DETTasa, DETCodRet, DetRetPercId, DETNroLinDet FROM FEDetRetPerc WHERE EmpresaId = $1 AND FEFechaAlta = $2 AND FECabId = $3 ORDER BY DETNroLinDet, DetRetPercId",
+         /* P007N8 */ "SELECT EmpresaId, FEFechaAlta, FECabId, REFRazonRef, REFNroCFERef, REFSerie, REFNroLinRef FROM FERef WHERE EmpresaId = $1 AND FEFechaAlta = $2 AND FECabId = $3 ORDER BY REFNroLinRef"
+      };
    }
 
 }
