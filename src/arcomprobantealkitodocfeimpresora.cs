@@ -700,6 +700,8 @@ namespace GeneXus.Programs {
                      n74DETCodRet = P007N7_n74DETCodRet[0];
                      A168DetRetPercId = P007N7_A168DetRetPercId[0];
                      A56DETNroLinDet = P007N7_A56DETNroLinDet[0];
+                     AV66DETValRetPercStr = context.localUtil.Format( A77DETValRetPerc, "ZZZZZZZZZZZZZZ9.99");
+                     AV66DETValRetPercStr = StringUtil.StringReplace( AV66DETValRetPercStr, ",", ".");
                      H7N0( false, 20) ;
                      getPrinter().GxAttris("Microsoft Sans Serif", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255);
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV66DETValRetPercStr, "")), 558, Gx_line+0, 653, Gx_line+19, 0, 0, 0);
