@@ -19,7 +19,7 @@ namespace GeneXus.Procedure {
       public abstract void initialize( );
 
       /// <summary>
-      /// The report handler of this run, made on first use.
+      /// The report handler of this run, made on first use; endPrinter lets the next run make a new one.
       /// </summary>
       protected IReportHandler getPrinter( )
       {
@@ -52,7 +52,7 @@ namespace GeneXus.Procedure {
                                   int color ,
                                   int duplex )
       {
-         reportHandler = new GxPdfReport( ) ;
+         getPrinter( ) ;
          gxXPage = pageWidth*96/1440;
          gxYPage = pageLength*96/1440;
          reportHandler.SetPageSize( gxXPage, gxYPage);
