@@ -3,9 +3,9 @@
 # schema and the sample rows. Running it twice is harmless.
 set -e
 cd "$(dirname "$0")"
-if ! command -v pg_ctlcluster >/dev/null || [ ! -f /usr/share/fonts/truetype/dejavu/DejaVuSans.ttf ]; then
+if ! command -v pg_ctlcluster >/dev/null || [ ! -f /usr/share/fonts/truetype/dejavu/DejaVuSansCondensed.ttf ]; then
    apt-get update
-   DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql fonts-dejavu-core
+   DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql fonts-dejavu-extra
 fi
 pg_lsclusters -h | grep -q '^15 *main .*online' || pg_ctlcluster 15 main start
 runuser -u postgres -- psql -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'cfe'" | grep -q 1 ||

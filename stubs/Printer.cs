@@ -28,12 +28,12 @@ namespace GeneXus.Printer {
    }
 
    /// <summary>
-   /// A report unit is 1/96 inch, 0.75 pt. The report's fonts are not on these machines: every
-   /// family is drawn in DejaVu Sans, regular or bold.
+   /// A report unit is 1/100 inch, 0.72 pt. The report's fonts are not on these machines: every
+   /// family is drawn in DejaVu Sans Condensed, regular or bold.
    /// </summary>
    public class GxPdfReport : IReportHandler
    {
-      private const double Unit = 0.75;
+      private const double Unit = 0.72;
       private readonly PdfDocument document = new PdfDocument( ) ;
       private XGraphics gfx ;
       private XFont font ;
@@ -52,6 +52,7 @@ namespace GeneXus.Printer {
 
       public GxPdfReport( )
       {
+         document.Options.CompressContentStreams = false;
          GxClearAttris( ) ;
       }
 
@@ -214,7 +215,7 @@ namespace GeneXus.Printer {
                                                bool bold ,
                                                bool italic )
       {
-         return new FontResolverInfo( bold ? "DejaVuSans-Bold" : "DejaVuSans") ;
+         return new FontResolverInfo( bold ? "DejaVuSansCondensed-Bold" : "DejaVuSansCondensed") ;
       }
 
       public byte[] GetFont( string faceName )

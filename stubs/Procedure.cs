@@ -32,7 +32,7 @@ namespace GeneXus.Procedure {
 
       /// <summary>
       /// Takes pageWidth x pageLength as twips and sets gxXPage and gxYPage to the page's size in
-      /// report units of 1/96 inch. Whatever the output (PDF, PRN, SCR), the report goes to a PDF file.
+      /// report units of 1/100 inch. Whatever the output (PDF, PRN, SCR), the report goes to a PDF file.
       /// </summary>
       protected bool initPrinter( string output ,
                                   int xPage ,
@@ -53,8 +53,8 @@ namespace GeneXus.Procedure {
                                   int duplex )
       {
          getPrinter( ) ;
-         gxXPage = pageWidth*96/1440;
-         gxYPage = pageLength*96/1440;
+         gxXPage = pageWidth*100/1440;
+         gxYPage = pageLength*100/1440;
          reportHandler.SetPageSize( gxXPage, gxYPage);
          return true ;
       }

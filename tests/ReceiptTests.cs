@@ -64,7 +64,9 @@ namespace GeneXus.Programs.Tests {
       [Fact]
       public void Main_PrintsTheReceiptOrTellsItsUsage( )
       {
-         string text = Text( Print( 1));
+         Page page = Print( 1)[0];
+         string text = page.Text;
+         Assert.All( page.GetWords( ), w => Assert.InRange( w.BoundingBox.Right, 0, page.Width));
          Assert.Contains( "Emisor Novecientos", text);
          Assert.Contains( "E-Factura", text);
          Assert.Contains( "1234.50", text);
